@@ -42,8 +42,8 @@ namespace PriviZo.Framework
         #endregion
 
         /// <summary>
-        /// Priority, status and progress have no setters here; subclasses can only change what they
-        /// report by overriding the virtual getters.
+        /// Priority, status and progress change through SetPriority, SetStatus and SetProgress, which
+        /// raise the matching event.
         /// </summary>
         private Priority mPriority;
         private TaskStatus mStatus;
@@ -118,6 +118,62 @@ namespace PriviZo.Framework
 
         public abstract void Resume();
 
+        /// <summary>
+        /// Raises CommandDoing for a command that Commands lists; returns false for any other.
+        /// </summary>
+        public virtual bool DoCommand(string command, params object[] args)
+        {
+            string[] commands = Commands;
+            if (commands == null || Array.IndexOf(commands, command) < 0)
+                return false;
+            EventHandler<CommandEventArgs> handler = CommandDoing;
+            if (handler != null)
+                handler(this, new CommandEventArgs(command, args));
+            return true;
+        }
+
+        #endregion
+
+        #region Protected setters
+
+        /// <summary>
+        /// Stores the new status and raises StatusChanged with the old and the new one.
+        /// </summary>
+        protected void SetStatus(TaskStatus status)
+        {
+            TaskStatus oldStatus = mStatus;
+            mStatus = status;
+            EventHandler<TaskStateChangedEventArgs> handler = StatusChanged;
+            if (handler != null)
+                handler(this, new TaskStateChangedEventArgs(oldStatus, status));
+        }
+
+        /// <summary>
+        /// Stores the new progress and raises ProgressChanged with it as the percentage.
+        /// </summary>
+        protected void SetProgress(double progress)
+        {
+            mProgress = progress;
+            EventHandler<TaskProgressChangedEventArgs> handler = ProgressChanged;
+            if (handler != null)
+            {
+                TaskProgressChangedEventArgs args = new TaskProgressChangedEventArgs();
+                args.Percentage = progress;
+                handler(this, args);
+            }
+        }
+
+        /// <summary>
+        /// Stores the new priority and raises PriorityChanged with the old and the new one.
+        /// </summary>
+        protected void SetPriority(Priority priority)
+        {
+            Priority oldPriority = mPriority;
+            mPriority = priority;
+            EventHandler<TaskPriorityChangedEventArgs> handler = PriorityChanged;
+            if (handler != null)
+                handler(this, new TaskPriorityChangedEventArgs(oldPriority, priority));
+        }
 
         #endregion
     }
