@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Threading;
 
@@ -82,6 +83,146 @@ namespace PriviZo.Framework
         public void EndEdit()
         {
             isEdit = false;
+        }
+
+        /// <summary>
+        /// Queues the task once, listens to its status and asks for a check.
+        /// </summary>
+        public ITask Put(ITask task)
+        {
+            lock (_LockObj)
+            {
+                if (_Tasks.Contains(task))
+                    return task;
+                _Tasks.Add(task);
+                task.StatusChanged += new EventHandler<TaskStateChangedEventArgs>(task_StatusChanged);
+            }
+            CheckNewTask();
+            return task;
+        }
+
+        /// <summary>
+        /// Takes the task out of the queue; a running task is stopped and its slot freed.
+        /// </summary>
+        public void Remove(ITask task)
+        {
+            RemoveTask(task);
+            CheckNewTask();
+        }
+
+        public void BatchRomove(IList<ITask> dellist)
+        {
+            foreach (ITask task in dellist)
+                RemoveTask(task);
+            CheckNewTask();
+        }
+
+        /// <summary>
+        /// No task starts until Resume; running tasks go on.
+        /// </summary>
+        public void Suspend()
+        {
+            _EventIsRunning.Reset();
+        }
+
+        public void Resume()
+        {
+            _EventIsRunning.Set();
+            CheckNewTask();
+        }
+
+        public void CheckNewTask()
+        {
+            _EventCheckNewTask.Set();
+        }
+
+        /// <summary>
+        /// Ends the worker thread.
+        /// </summary>
+        public void Dispose()
+        {
+            _EventIsStopping.Set();
+        }
+
+        private void RemoveTask(ITask task)
+        {
+            bool running;
+            lock (_LockObj)
+            {
+                task.StatusChanged -= new EventHandler<TaskStateChangedEventArgs>(task_StatusChanged);
+                _Tasks.Remove(task);
+                running = _DicRunningTask.Remove(task);
+            }
+            if (running)
+                task.Stop();
+        }
+
+        /// <summary>
+        /// Starts a background worker that starts waiting tasks on each check until Dispose.
+        /// </summary>
+        private void InitThread()
+        {
+            _EventIsRunning.Set();
+            _ThreadCheckNewTask = new Thread(new ThreadStart(CheckNewTaskLoop));
+            _ThreadCheckNewTask.IsBackground = true;
+            _ThreadCheckNewTask.Name = _Name;
+            _ThreadCheckNewTask.Start();
+        }
+
+        private void CheckNewTaskLoop()
+        {
+            WaitHandle[] handles = new WaitHandle[] { _EventIsStopping, _EventCheckNewTask };
+            while (WaitHandle.WaitAny(handles) != 0)
+            {
+                lock (_LockObj)
+                {
+                    if (isEdit || !_EventIsRunning.WaitOne(0))
+                        continue;
+                    while (_DicRunningTask.Count < _MaxParallel)
+                    {
+                        ITask next = NextTask();
+                        if (next == null)
+                            break;
+                        _DicRunningTask.Add(next, next);
+                        Thread runner = new Thread(new ThreadStart(next.Run));
+                        runner.IsBackground = true;
+                        runner.Start();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The waiting task of highest priority that is not running; the one put first on a tie.
+        /// </summary>
+        private ITask NextTask()
+        {
+            ITask next = null;
+            foreach (ITask task in _Tasks)
+            {
+                if (_DicRunningTask.ContainsKey(task) || task.Status != TaskStatus.Wait)
+                    continue;
+                if (next == null || task.Priority < next.Priority)
+                    next = task;
+            }
+            return next;
+        }
+
+        /// <summary>
+        /// A task that leaves Wait and Running frees its slot; Completed first calls CompletedEvent.
+        /// </summary>
+        private void task_StatusChanged(object sender, TaskStateChangedEventArgs e)
+        {
+            if (e.CurrentStatus == TaskStatus.Wait || e.CurrentStatus == TaskStatus.Running)
+                return;
+            ITask task = (ITask)sender;
+            lock (_LockObj)
+            {
+                _DicRunningTask.Remove(task);
+            }
+            if (e.CurrentStatus == TaskStatus.Completed)
+                CompletedEvent(task);
+            CheckNewTask();
         }
     }
 }
