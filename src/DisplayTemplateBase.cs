@@ -6,9 +6,9 @@ namespace PriviZo.Framework
     public abstract partial class DisplayTemplateBase:IDisplayTemplate
     {
         /// <summary>
-        /// Never assigned in the shown code, so Items returns null until something sets this field.
+        /// Starts empty; a subclass's CreateDisplayItem adds each row it makes.
         /// </summary>
-        private IList<ITaskListViewItem> _items;
+        private IList<ITaskListViewItem> _items = new List<ITaskListViewItem>();
         private ITask task;
         public abstract ITaskListViewItem CreateDisplayItem(ITaskListView listView);
         public abstract void UpdateViewItem(ITask task, ITaskListViewItem itemView);
@@ -24,8 +24,25 @@ namespace PriviZo.Framework
             this.task.StatusChanged += new EventHandler<TaskStateChangedEventArgs>(task_StatusChanged);
         }
 
-        
-       
+        private void task_ProgressChanged(object sender, TaskProgressChangedEventArgs e)
+        {
+            UpdateItems();
+        }
+
+        private void task_StatusChanged(object sender, TaskStateChangedEventArgs e)
+        {
+            UpdateItems();
+        }
+
+        /// <summary>
+        /// Brings every row in Items up to date with the task.
+        /// </summary>
+        private void UpdateItems()
+        {
+            foreach (ITaskListViewItem item in _items)
+                UpdateViewItem(task, item);
+        }
+
         public IList<ITaskListViewItem> Items
         {
             get { return _items; }
