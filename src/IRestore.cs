@@ -1,5 +1,4 @@
 using System;
-using PriviZo.Framework.Resources;
 
 namespace PriviZo.Framework
 {
