@@ -16,6 +16,7 @@ namespace PriviZo.Framework
 		private RestoreItem parent;
 		private bool isDirectory;
 		private string name = string.Empty;
+		private string localPath;
 		private string mobilePath = string.Empty;
 		/// <summary>
 		/// Power and Owner default to empty strings, so readers need not check for null unless a
@@ -38,12 +39,10 @@ namespace PriviZo.Framework
 			set{isDirectory = value;}
 		}
 
-		/// <summary>
-		/// A getter-only auto-property with no assignment in any constructor, so it is always null.
-		/// </summary>
 		public string LocalPath
 		{
-			get;
+			get{return localPath;}
+			set{localPath = value;}
 		}
 
 		public string MobilePath
