@@ -81,14 +81,14 @@ namespace PriviZo.Framework
 		/// Initializes a new instance of the <see cref="RestoreInfo"/> class.
 		/// </summary>
 		/// <param name="uid">The uid.</param>
-		/// <param name="iName">Name of the I.</param>
+		/// <param name="mobileName">The mobile name.</param>
 		/// <param name="version">The version.</param>
 		/// <param name="date">The date.</param>
 		/// <param name="backupFolder">The backup folder.</param>
-		public RestoreInfo(string uid,string iName,string version,DateTime date,string backupFolder):this()
+		public RestoreInfo(string uid,string mobileName,string version,DateTime date,string backupFolder):this()
 		{
 			this.uid = uid;
-			this.iName = iName;
+			iName = mobileName;
 			this.version = version;
 			backupDate = date;
 			this.backupFolder = backupFolder;
