@@ -39,8 +39,7 @@ namespace PriviZo.Framework
 			{
 				try
 				{
-					Assembly assembly = null;
-					assembly = Assembly.LoadFrom(dllPath);
+					Assembly assembly = Assembly.LoadFrom(dllPath);
 					if(assembly!=null)
 					{
 						System.Type[] types = assembly.GetTypes();
